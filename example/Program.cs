@@ -1,6 +1,5 @@
 // The start: does the editor's part for the plug-in, and no more.
 using System;
-using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using BradeVel.BaseClasses.EditDriver;
