@@ -76,6 +76,7 @@ namespace BradeVel.Drivers.KOY_CSIO
 			if( objGUI == null )
 				return null;
 			objResult = objGUI.GetSummary();
+			objGUI.Dispose();
 			return objResult;
 		}
 

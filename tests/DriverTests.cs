@@ -26,6 +26,18 @@ namespace BradeVel.Drivers.KOY_CSIO.Tests
 			return objGUI;
 		}
 
+		// Keeps the last page made, to see what becomes of it.
+		private class LastGUIDriver : DriverProperty
+		{
+			public DriverControl m_LastGUI;
+
+			public override IDriverControl NewGUI(uint DriverID, string Group)
+			{
+				m_LastGUI = (DriverControl)base.NewGUI( DriverID, Group );
+				return m_LastGUI;
+			}
+		}
+
 		[Fact]
 		public void NameAndMakerComeFromResources()
 		{
@@ -53,7 +65,7 @@ namespace BradeVel.Drivers.KOY_CSIO.Tests
 		[Fact]
 		public void PortPageLoadsSavesDefaultsAndSumsUp()
 		{
-			DriverProperty objDriver = new DriverProperty();
+			LastGUIDriver objDriver = new LastGUIDriver();
 			Hashtable objAPIs = objDriver.DriverAPIs( 1 );
 			objAPIs["[sio],speed"] = "0096";
 			objAPIs["[sio],siotype"] = "2";
@@ -81,6 +93,7 @@ namespace BradeVel.Drivers.KOY_CSIO.Tests
 			Assert.Contains( "Speed (bps)\t115200\r\n", strSummary );
 			Assert.Contains( "Interface\tRS-422 4-wire\r\n", strSummary );
 			Assert.Contains( "Flow control\tER\r\n", strSummary );
+			Assert.True( objDriver.m_LastGUI.IsDisposed );
 			Assert.Null( objDriver.GetPropertySummary( 1, "[plc,summary]" ) );
 
 			((Button)Find( objGUI, "bnDefault" )).PerformClick();
