@@ -90,7 +90,7 @@ namespace BradeVel.Drivers.KOY_CSIO
 				( robject, System.Reflection.Assembly.GetExecutingAssembly()
 					);
 			// 文字列の取得 
-			return (object)rm.GetString( "Name" );
+			return rm.GetString( "Name" );
 		}
 
 		public override object GetPropertyMakerName(uint DriverID)
@@ -101,7 +101,7 @@ namespace BradeVel.Drivers.KOY_CSIO
 				( robject, System.Reflection.Assembly.GetExecutingAssembly()
 				);
 			// 文字列の取得 
-			return (object)rm.GetString( "MakerName" );
+			return rm.GetString( "MakerName" );
 		}
 	}
 }

@@ -55,7 +55,7 @@ namespace BradeVel.Drivers.KOY_CSIO
 				cbSeries.Items.Add( strTemp );
 
 			strModelMsg=rm.GetString("ModelMsg");
-			lbModelMsg.Text = (string)strModelMsg;
+			lbModelMsg.Text = strModelMsg;
 
 			// These keys must match the ones used in DoDataExchange so each stored value is paired
 			// with its on-screen caption.
