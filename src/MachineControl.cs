@@ -34,28 +34,20 @@ namespace BradeVel.Drivers.KOY_CSIO
 			InitializeComponent();
 			Group = "guimachinesio";
 
-			string strModelMsg;
-			string strTemp;
-
 			string robject = string.Format("{0}.String",this.GetType().Namespace);
 			System.Resources.ResourceManager rm = 
 				new System.Resources.ResourceManager
 				( robject, System.Reflection.Assembly.GetExecutingAssembly()
 					);
 			// 文字列の取得 
-			strTemp=rm.GetString( "Series0" );
-				// Keep this order: DoDataExchange saves the item at position i as the code "i", so
-				// reordering these adds changes the saved series.
-				cbSeries.Items.Add( strTemp );
-			strTemp=rm.GetString( "Series1" );
-				cbSeries.Items.Add( strTemp );
-			strTemp=rm.GetString( "Series2" );
-				cbSeries.Items.Add( strTemp );
-			strTemp=rm.GetString( "Series3");
-				cbSeries.Items.Add( strTemp );
+			// Keep this order: DoDataExchange saves the item at position i as the code "i", so
+			// reordering these adds changes the saved series.
+			cbSeries.Items.Add( rm.GetString( "Series0" ) );
+			cbSeries.Items.Add( rm.GetString( "Series1" ) );
+			cbSeries.Items.Add( rm.GetString( "Series2" ) );
+			cbSeries.Items.Add( rm.GetString( "Series3" ) );
 
-			strModelMsg=rm.GetString("ModelMsg");
-			lbModelMsg.Text = strModelMsg;
+			lbModelMsg.Text = rm.GetString( "ModelMsg" );
 
 			// These keys must match the ones used in DoDataExchange so each stored value is paired
 			// with its on-screen caption.
