@@ -31,11 +31,10 @@ namespace BradeVel.Drivers.KOY_CSIO
 			// Default位置
 			this.ControlShow("lbStation",false);
 			this.ControlShow("udStation",false);
-			Button nCB = (Button)ControlGet("bnDefault");
+			Button bnDefault = (Button)ControlGet("bnDefault");
 			// The Default button is moved to the bottom-right corner, using the control's size at
 			// the moment of construction.
-			Point pt = new Point( this.Size.Width-nCB.Size.Width, this.Size.Height-nCB.Size.Height);
-			nCB.Location = pt;
+			bnDefault.Location = new Point( this.Size.Width-bnDefault.Size.Width, this.Size.Height-bnDefault.Size.Height);
 		}
 
 		/// <summary>
