@@ -84,10 +84,10 @@ namespace BradeVel.Drivers.KOY_CSIO
 		{
 			// The resource base name comes from the namespace, here
 			// "BradeVel.Drivers.KOY_CSIO.String", so renaming the namespace breaks every lookup.
-			string robject = string.Format("{0}.String",this.GetType().Namespace);
+			string strBaseName = string.Format("{0}.String",this.GetType().Namespace);
 			System.Resources.ResourceManager rm = 
 				new System.Resources.ResourceManager
-				( robject, System.Reflection.Assembly.GetExecutingAssembly()
+				( strBaseName, System.Reflection.Assembly.GetExecutingAssembly()
 					);
 			// 文字列の取得 
 			return rm.GetString( "Name" );
@@ -95,10 +95,10 @@ namespace BradeVel.Drivers.KOY_CSIO
 
 		public override object GetPropertyMakerName(uint DriverID)
 		{
-			string robject = string.Format("{0}.String",this.GetType().Namespace);
+			string strBaseName = string.Format("{0}.String",this.GetType().Namespace);
 			System.Resources.ResourceManager rm = 
 				new System.Resources.ResourceManager
-				( robject, System.Reflection.Assembly.GetExecutingAssembly()
+				( strBaseName, System.Reflection.Assembly.GetExecutingAssembly()
 				);
 			// 文字列の取得 
 			return rm.GetString( "MakerName" );

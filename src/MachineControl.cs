@@ -34,10 +34,10 @@ namespace BradeVel.Drivers.KOY_CSIO
 			InitializeComponent();
 			Group = "guimachinesio";
 
-			string robject = string.Format("{0}.String",this.GetType().Namespace);
+			string strBaseName = string.Format("{0}.String",this.GetType().Namespace);
 			System.Resources.ResourceManager rm = 
 				new System.Resources.ResourceManager
-				( robject, System.Reflection.Assembly.GetExecutingAssembly()
+				( strBaseName, System.Reflection.Assembly.GetExecutingAssembly()
 					);
 			// 文字列の取得 
 			// Keep this order: DoDataExchange saves the item at position i as the code "i", so
