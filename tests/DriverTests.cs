@@ -7,7 +7,7 @@ using Xunit;
 namespace BradeVel.Drivers.KOY_CSIO.Tests
 {
 	/// <summary>
-	/// Each job through the plug-in's DriverProperty, as the editor joins it.
+	/// Each task of the plug-in, through its DriverProperty as the editor uses it.
 	/// </summary>
 	public class DriverTests
 	{
